@@ -46,8 +46,8 @@ namespace Dashboard.Backend.DAL.Entity
         [NotMapped]
         public List<Component> Components {  get; set; }//bileşen kabını bulduğu bileşenleri
         /// <summary>
-        /// NotMapped makes EF Core ignore this property, so its ForeignKey attribute creates no
-        /// relation and the parent must be loaded by hand.
+        /// NotMapped, yet the contexts map it explicitly through COM_ParentID, so it can be
+        /// included.
         /// </summary>
         [NotMapped]
         [ForeignKey("COM_ParentID")]
@@ -67,14 +67,13 @@ namespace Dashboard.Backend.DAL.Entity
         [NotMapped]
         public ComponentType ComponentType { get; set; }
         /// <summary>
-        /// As with ParentComponent, the ForeignKey attribute has no effect while the property is
-        /// NotMapped.
+        /// As with ParentComponent, the contexts map it despite NotMapped.
         /// </summary>
         [NotMapped]
         [ForeignKey("COM_ParentID")]
         public List<Component> SubComponents { get; set; }
         /// <summary>
-        /// This is the only navigation here that EF Core maps.
+        /// Mapped by convention; ParentComponent and SubComponents are mapped by the contexts.
         /// </summary>
         public List<PageComponent> PageComponents {  get; set; }
         [NotMapped]
@@ -87,26 +86,5 @@ namespace Dashboard.Backend.DAL.Entity
         public string? CMT_Name { get; set; }
         public int? CMT_Status { get; set; }
         public string? CMT_Slug {  get; set; }
-    }
-
-    /// <summary>
-    /// Every link and value column is nullable, so a row may leave its page, component or container
-    /// unset.
-    /// </summary>
-    public class PageComponent : IEntity
-    {
-        [Key]
-        public int PCOM_ID { get; set; }
-        public int? PCOM_PageID { get; set; }
-        public int? PCOM_ComponentID { get; set; }
-        [DisplayName("pcomname")]
-        public string? PCOM_Name { get; set; }
-        public string? PCOM_Value { get; set; }
-        public string? PCOM_Slug { get; set; }
-        public int? PCOM_ContainerID { get; set; }
-        public int? PCOM_Order { get; set; }
-        public int? PCOM_Status { get; set; }
-        public string? PCOM_Site { get; set; }
-        public string? PCOM_Properties { get; set; }
     }
 }

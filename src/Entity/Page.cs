@@ -66,8 +66,8 @@ namespace Dashboard.Backend.DAL.Entity
         [ForeignKey("PAG_ParentID")]
         public List<Page>? PageSubList { get; set; }
         /// <summary>
-        /// PcomList, PagePcoms and Pcom are NotMapped; placed components are reached from
-        /// PageComponent.Page instead.
+        /// PcomList, PagePcoms and Pcom are NotMapped; the contexts still map PagePcoms, the
+        /// inverse of PageComponent.Page.
         /// </summary>
         [NotMapped]
         public List<PageComponent>? PcomList { get; set; }

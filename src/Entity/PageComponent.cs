@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -13,6 +14,7 @@ namespace Dashboard.Backend.DAL.Entity
         public int PCOM_ComponentID { get; set; }
         public DateTime? PCOM_CreateDate { get; set; }
         public int? PCOM_Order { get; set; }
+        [DisplayName("pcomname")]
         public string? PCOM_Name { get; set; }
         public int? PCOM_Status { get; set; }
         public int? PCOM_ParentID { get; set; }

@@ -1,0 +1,9 @@
+namespace Dashboard.Backend.DAL.Entity
+{
+    /// <summary>
+    /// Marks the classes that are stored as rows.
+    /// </summary>
+    public interface IEntity
+    {
+    }
+}

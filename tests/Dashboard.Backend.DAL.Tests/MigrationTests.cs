@@ -21,7 +21,7 @@ public class MigrationTests : IClassFixture<TestDatabase>
     {
         var directory = Directory.CreateTempSubdirectory().FullName;
         var previous = Directory.GetCurrentDirectory();
-        System.IO.File.WriteAllText(Path.Combine(directory, "appsettings.json"), appsettings);
+        File.WriteAllText(Path.Combine(directory, "appsettings.json"), appsettings);
         Directory.SetCurrentDirectory(directory);
         try
         {

@@ -41,10 +41,15 @@ public abstract class DashboardContext : DbContext
     protected abstract DeleteBehavior ApiKeyAndComponentDelete { get; }
 
     /// <summary>
-    /// What deleting a page, a menu or a page component does to the sub pages, sub menus and page
-    /// components under it.
+    /// What deleting a page does to its page components.
     /// </summary>
     protected abstract DeleteBehavior PageMenuAndPcomDelete { get; }
+
+    /// <summary>
+    /// What deleting a page, a menu or a page component does to the sub pages, sub menus and sub page
+    /// components under it; by default the same as <see cref="PageMenuAndPcomDelete"/>.
+    /// </summary>
+    protected virtual DeleteBehavior SelfReferenceDelete => PageMenuAndPcomDelete;
 
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {
@@ -91,7 +96,7 @@ public abstract class DashboardContext : DbContext
         {
             b.ToTable("MNU_MENU");
             b.HasOne(e => e.MenuSub).WithMany(e => e.SubMenus).HasForeignKey(e => e.MNU_ParentID)
-                .OnDelete(PageMenuAndPcomDelete);
+                .OnDelete(SelfReferenceDelete);
         });
         modelBuilder.Entity<OperationClaim>(b =>
         {
@@ -108,7 +113,7 @@ public abstract class DashboardContext : DbContext
         {
             b.ToTable("PAG_PAGE");
             b.HasOne(e => e.ParentPage).WithMany(e => e.PageSubList).HasForeignKey(e => e.PAG_ParentID)
-                .OnDelete(PageMenuAndPcomDelete);
+                .OnDelete(SelfReferenceDelete);
         });
         modelBuilder.Entity<PageComponent>(b =>
         {
@@ -118,7 +123,7 @@ public abstract class DashboardContext : DbContext
             b.HasOne(e => e.Page).WithMany(e => e.PagePcoms).HasForeignKey(e => e.PCOM_PageID)
                 .OnDelete(PageMenuAndPcomDelete);
             b.HasOne(e => e.ParentPcom).WithMany(e => e.subPcoms).HasForeignKey(e => e.PCOM_ParentID)
-                .OnDelete(PageMenuAndPcomDelete);
+                .OnDelete(SelfReferenceDelete);
         });
         modelBuilder.Entity<PageType>(b =>
         {

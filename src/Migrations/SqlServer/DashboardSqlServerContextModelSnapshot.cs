@@ -870,7 +870,7 @@ namespace Dashboard.Backend.DAL.Migrations.SqlServer
                     b.HasOne("Dashboard.Backend.DAL.Entity.Menu", "MenuSub")
                         .WithMany("SubMenus")
                         .HasForeignKey("MNU_ParentID")
-                        .OnDelete(DeleteBehavior.Cascade);
+                        .OnDelete(DeleteBehavior.ClientCascade);
 
                     b.Navigation("MenuSub");
                 });
@@ -880,7 +880,7 @@ namespace Dashboard.Backend.DAL.Migrations.SqlServer
                     b.HasOne("Dashboard.Backend.DAL.Entity.Page", "ParentPage")
                         .WithMany("PageSubList")
                         .HasForeignKey("PAG_ParentID")
-                        .OnDelete(DeleteBehavior.Cascade);
+                        .OnDelete(DeleteBehavior.ClientCascade);
 
                     b.Navigation("ParentPage");
                 });
@@ -902,7 +902,7 @@ namespace Dashboard.Backend.DAL.Migrations.SqlServer
                     b.HasOne("Dashboard.Backend.DAL.Entity.PageComponent", "ParentPcom")
                         .WithMany("subPcoms")
                         .HasForeignKey("PCOM_ParentID")
-                        .OnDelete(DeleteBehavior.Cascade);
+                        .OnDelete(DeleteBehavior.ClientCascade);
 
                     b.Navigation("PComponent");
 

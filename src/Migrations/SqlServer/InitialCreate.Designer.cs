@@ -868,7 +868,7 @@ namespace Dashboard.Backend.DAL.Migrations.SqlServer
                     b.HasOne("Dashboard.Backend.DAL.Entity.Menu", "MenuSub")
                         .WithMany("SubMenus")
                         .HasForeignKey("MNU_ParentID")
-                        .OnDelete(DeleteBehavior.Cascade);
+                        .OnDelete(DeleteBehavior.ClientCascade);
 
                     b.Navigation("MenuSub");
                 });
@@ -878,7 +878,7 @@ namespace Dashboard.Backend.DAL.Migrations.SqlServer
                     b.HasOne("Dashboard.Backend.DAL.Entity.Page", "ParentPage")
                         .WithMany("PageSubList")
                         .HasForeignKey("PAG_ParentID")
-                        .OnDelete(DeleteBehavior.Cascade);
+                        .OnDelete(DeleteBehavior.ClientCascade);
 
                     b.Navigation("ParentPage");
                 });
@@ -900,7 +900,7 @@ namespace Dashboard.Backend.DAL.Migrations.SqlServer
                     b.HasOne("Dashboard.Backend.DAL.Entity.PageComponent", "ParentPcom")
                         .WithMany("subPcoms")
                         .HasForeignKey("PCOM_ParentID")
-                        .OnDelete(DeleteBehavior.Cascade);
+                        .OnDelete(DeleteBehavior.ClientCascade);
 
                     b.Navigation("PComponent");
 

@@ -205,8 +205,7 @@ public partial class InitialCreate : Migration
                     name: "FK_MNU_MENU_MNU_MENU_MNU_ParentID",
                     column: x => x.MNU_ParentID,
                     principalTable: "MNU_MENU",
-                    principalColumn: "MNU_ID",
-                    onDelete: ReferentialAction.Cascade);
+                    principalColumn: "MNU_ID");
             });
 
         migrationBuilder.CreateTable(
@@ -292,8 +291,7 @@ public partial class InitialCreate : Migration
                     name: "FK_PAG_PAGE_PAG_PAGE_PAG_ParentID",
                     column: x => x.PAG_ParentID,
                     principalTable: "PAG_PAGE",
-                    principalColumn: "PAG_ID",
-                    onDelete: ReferentialAction.Cascade);
+                    principalColumn: "PAG_ID");
             });
 
         migrationBuilder.CreateTable(
@@ -472,8 +470,7 @@ public partial class InitialCreate : Migration
                     name: "FK_PCOM_PAGE_COMPONENT_PCOM_PAGE_COMPONENT_PCOM_ParentID",
                     column: x => x.PCOM_ParentID,
                     principalTable: "PCOM_PAGE_COMPONENT",
-                    principalColumn: "PCOM_ID",
-                    onDelete: ReferentialAction.Cascade);
+                    principalColumn: "PCOM_ID");
             });
 
         migrationBuilder.CreateIndex(

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Dashboard.Backend.DAL.Data.Services;
 using Dashboard.Backend.DAL.Design;
 using Microsoft.EntityFrameworkCore;
@@ -75,7 +76,23 @@ public class MigrationTests : IClassFixture<TestDatabase>
 
         Assert.Equal(21, script.Split("CREATE TABLE [").Length - 2);
         Assert.Contains("CONSTRAINT [COM_COMPONENT_COM_COMPONENT_COM_ID_fk] FOREIGN KEY ([COM_ParentID]) REFERENCES [COM_COMPONENT] ([COM_ID])", script);
-        Assert.Contains("REFERENCES [PAG_PAGE] ([PAG_ID]) ON DELETE CASCADE", script);
+        Assert.Contains("FOREIGN KEY ([PCOM_PageID]) REFERENCES [PAG_PAGE] ([PAG_ID]) ON DELETE CASCADE", script);
+        // SQL Server refuses a foreign key from a table to itself with an ON DELETE action.
+        Assert.Equal(4, Regex.Matches(script, @"FOREIGN KEY \(\[(\w+)_ParentID\]\) REFERENCES \[\w+\] \(\[\1_ID\]\)(,|\r?\n)").Count);
+    }
+
+    [Fact]
+    public void SqlServerContextDeletesTheLoadedSubPagesOfARemovedPage()
+    {
+        using var context = new DashboardSqlServerContext(
+            new DbContextOptionsBuilder<DashboardSqlServerContext>().UseSqlServer("Server=localhost").Options);
+        var subPage = new Entity.Page { PAG_ID = 2 };
+        var page = new Entity.Page { PAG_ID = 1, PageSubList = [subPage] };
+        context.Attach(page);
+
+        context.Remove(page);
+
+        Assert.Equal(EntityState.Deleted, context.Entry(subPage).State);
     }
 
     public static TheoryData<string> Contexts => new() { "PostgreSql", "SqlServer" };

@@ -116,11 +116,13 @@ namespace Dashboard.Backend.DAL.DTO
         {
         }
         /// <summary>
-        /// Unlike PcomPropertiesModel, there is no empty check here, so a null string reaches
-        /// Newtonsoft directly.
+        /// As with PcomPropertiesModel, a null or empty string leaves every field at its default.
         /// </summary>
         public PropertyModel(string properties)
         {
+            if (string.IsNullOrEmpty(properties))
+                return;
+
             var model = JsonConvert.DeserializeObject<PropertyModel>(properties);
             // A literal JSON "null" yields no model, and every field keeps its default.
             if (model == null)

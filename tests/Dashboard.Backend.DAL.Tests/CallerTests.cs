@@ -43,9 +43,12 @@ public class CallerTests
         Assert.Equal((true, "120", "jpg,png", "800x600", "a;b", "Hero", "hero.png", "3"),
             (model.required, model.maxlength, model.filetypes, model.imageSize, model.items, model.description, model.image, model.pagetype));
 
-        var empty = new PropertyModel("null");
-        Assert.False(empty.required);
-        Assert.Null(empty.description);
+        foreach (var properties in new[] { "null", null })
+        {
+            var empty = new PropertyModel(properties);
+            Assert.False(empty.required);
+            Assert.Null(empty.description);
+        }
     }
 
     [Fact]
